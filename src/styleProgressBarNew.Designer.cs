@@ -140,7 +140,7 @@ namespace SolreTra
 						//variable progressWidth holds the number of pixels that will make up the progress bar
 						progressWidth = pixelinterval * Value;
 
-						progressRect = new Rectangle(1, 1, Convert.ToInt32(progressWidth), this.Height - 2);
+						progressRect = new Rectangle(1, 1, this.Width, this.Height - 2);
 						System.Drawing.Drawing2D.LinearGradientBrush buildColor = new System.Drawing.Drawing2D.LinearGradientBrush(progressRect, progressColor, Color.FromArgb(100, progressColor.R, progressColor.G, progressColor.B), 90);
 
 						e.Graphics.FillRectangle(buildColor, 1, 1, Convert.ToInt32(progressWidth), this.Height - 2);
