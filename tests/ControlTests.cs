@@ -27,9 +27,9 @@ namespace SolreTra
 			return bitmap;
 		}
 
-		private static void Raise(Control control, string method, EventArgs e)
+		private static object Call(Control control, string method, object argument)
 		{
-			typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+			return typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { argument });
 		}
 
 		private static Color Middle(Bitmap image)
@@ -70,15 +70,15 @@ namespace SolreTra
 			Assert.True(Has(painted, Color.Black, 0, 170));
 			button.isGreenStyle = true;
 			Assert.Equal(Middle(Resources.btnGreen), Painted(button).GetPixel(10, 17));
-			Raise(button, "OnMouseEnter", EventArgs.Empty);
+			Call(button, "OnMouseEnter", EventArgs.Empty);
 			painted = Painted(button);
 			Assert.Equal(Middle(Resources.btnOver), painted.GetPixel(10, 17));
 			Assert.True(Has(painted, Color.White, 0, 170));
-			Raise(button, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+			Call(button, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
 			Assert.Equal(Middle(Resources.btnDown), Painted(button).GetPixel(10, 17));
-			Raise(button, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+			Call(button, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
 			Assert.Equal(Middle(Resources.btnOver), Painted(button).GetPixel(10, 17));
-			Raise(button, "OnMouseLeave", EventArgs.Empty);
+			Call(button, "OnMouseLeave", EventArgs.Empty);
 			Assert.False(Has(Painted(button), Color.White, 0, 170));
 			button.Enabled = false;
 			Assert.Equal(Middle(Resources.btnDisabled), Painted(button).GetPixel(10, 17));
@@ -90,12 +90,12 @@ namespace SolreTra
 			ckBox box = Hosted(new ckBox());
 			Assert.True(box.Checked);
 			Assert.Equal(Middle(Resources.CheckBoxChecked), Painted(box).GetPixel(16, 10));
-			Raise(box, "OnClick", EventArgs.Empty);
+			Call(box, "OnClick", EventArgs.Empty);
 			Assert.False(box.Checked);
 			Assert.Equal(Middle(Resources.CheckBox), Painted(box).GetPixel(16, 10));
-			Raise(box, "OnMouseEnter", EventArgs.Empty);
+			Call(box, "OnMouseEnter", EventArgs.Empty);
 			Assert.Equal(Middle(Resources.CheckBoxHover), Painted(box).GetPixel(16, 10));
-			Raise(box, "OnClick", EventArgs.Empty);
+			Call(box, "OnClick", EventArgs.Empty);
 			Assert.Equal(Middle(Resources.CheckBoxHoverChecked), Painted(box).GetPixel(16, 10));
 		}
 
@@ -154,11 +154,11 @@ namespace SolreTra
 			Timer timer = new Timer();
 			timer.Interval = 100;
 			timer.Tick += (sender, e) => {
-				foreach (Form box in Application.OpenForms) {
+				if (Application.OpenForms.Count > 0) {
+					Form box = Application.OpenForms[0];
 					timer.Stop();
 					told = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
 					box.Close();
-					return;
 				}
 			};
 			timer.Start();
@@ -190,7 +190,7 @@ namespace SolreTra
 			label.GlassEnabled = true;
 			label.DoubleBuffer = true;
 			Assert.False(label.GlassEnabled);
-			Assert.True((bool)typeof(Control).GetMethod("GetStyle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { ControlStyles.OptimizedDoubleBuffer }));
+			Assert.True((bool)Call(label, "GetStyle", ControlStyles.OptimizedDoubleBuffer));
 			label.GlassEnabled = true;
 			Assert.False(label.DoubleBuffer);
 		}
