@@ -27,7 +27,7 @@ namespace SolreTra
 				r_GlassEnabled = value;
 				Refresh();
 				if (value) {
-					r_DoubleBuffer = false;
+					DoubleBuffer = false;
 				}
 			}
 		}
@@ -81,7 +81,7 @@ namespace SolreTra
 					if (AutoSize){
 						Size = sizeText;
 					}
-					Bitmap tBuffer = new Bitmap(sizeText.Width, sizeText.Height);
+					Bitmap tBuffer = new Bitmap(System.Math.Max(1, sizeText.Width), System.Math.Max(1, sizeText.Height));
 					Graphics myGraphics = Graphics.FromImage(tBuffer);
 					myGraphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
 					SolidBrush aBrush = new SolidBrush(this.ForeColor);

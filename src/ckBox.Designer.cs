@@ -126,7 +126,7 @@ namespace SolreTra
 
 			if (glassCompatable) {
 				Size sizeText = TextRenderer.MeasureText(theText, this.Font);
-				Bitmap tBuffer = new Bitmap(sizeText.Width, sizeText.Height);
+				Bitmap tBuffer = new Bitmap(Math.Max(1, sizeText.Width), Math.Max(1, sizeText.Height));
 				Graphics myGraphics = Graphics.FromImage(tBuffer);
 				myGraphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
 				SolidBrush textBrush = new SolidBrush(this.ForeColor);
@@ -142,7 +142,7 @@ namespace SolreTra
 			System.GC.SuppressFinalize(h);
 			System.GC.SuppressFinalize(image_middle);
 			System.GC.SuppressFinalize(checkbox_half_height);
-			System.GC.SuppressFinalize(aBrush);
+			aBrush.Dispose();
 		}
 	}
 

@@ -16,6 +16,7 @@ namespace SolreTra
 		private string m_MiddleText;
 		private BackgroundType m_Back;
 		private int splashLocation = 0;
+		private bool maximumTold;
 
 		private Color a;
 		
@@ -49,6 +50,7 @@ namespace SolreTra
 			get { return m_Maximum; }
 			set {
 				m_Maximum = value;
+				maximumTold = false;
 				Refresh();
 				Application.DoEvents();
 			}
@@ -144,10 +146,12 @@ namespace SolreTra
 						System.Drawing.Drawing2D.LinearGradientBrush buildColor = new System.Drawing.Drawing2D.LinearGradientBrush(progressRect, progressColor, Color.FromArgb(100, progressColor.R, progressColor.G, progressColor.B), 90);
 
 						e.Graphics.FillRectangle(buildColor, 1, 1, Convert.ToInt32(progressWidth), this.Height - 2);
+						buildColor.Dispose();
 				}
 			}
-			else
+			else if (!maximumTold)
 			{
+				maximumTold = true;
 				MessageBox.Show("The progress bar maximum must be more than zero.");
 			}
 

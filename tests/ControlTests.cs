@@ -111,6 +111,8 @@ namespace SolreTra
 				Assert.False(Has(painted, Color.Red, 0, 27));
 				Assert.True(Has(painted, Color.Red, 27, box.Width));
 			}
+			box.theText = "";
+			Painted(box);
 		}
 
 		[Fact]
@@ -151,12 +153,13 @@ namespace SolreTra
 		{
 			styleProgressBarNew bar = Hosted(new styleProgressBarNew());
 			string told = null;
+			int boxes = 0;
 			Timer timer = new Timer();
 			timer.Interval = 100;
 			timer.Tick += (sender, e) => {
 				if (Application.OpenForms.Count > 0) {
 					Form box = Application.OpenForms[0];
-					timer.Stop();
+					boxes++;
 					told = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
 					box.Close();
 				}
@@ -164,8 +167,10 @@ namespace SolreTra
 			timer.Start();
 			bar.Maximum = 0;
 			Painted(bar);
+			Painted(bar);
 			timer.Stop();
 			Assert.Equal("The progress bar maximum must be more than zero.", told);
+			Assert.Equal(1, boxes);
 		}
 
 		[Fact]
@@ -181,6 +186,8 @@ namespace SolreTra
 				Assert.Equal(TextRenderer.MeasureText(label.theText, label.Font), label.Size);
 				Assert.True(Has(Painted(label), Color.Red, 0, label.Width));
 			}
+			label.theText = "";
+			Painted(label);
 		}
 
 		[Fact]
