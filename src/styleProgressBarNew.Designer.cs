@@ -18,7 +18,7 @@ namespace SolreTra
 		private int splashLocation = 0;
 		private bool maximumTold;
 
-		private Color a;
+		private Color m_ProgressColor;
 		
 		protected override void Dispose(bool disposing)
 		{
@@ -105,8 +105,8 @@ namespace SolreTra
 
 		public Color progressColor
 		{
-			get{return a;}
-			set { a = value; }
+			get{return m_ProgressColor;}
+			set { m_ProgressColor = value; }
 		}
 
 
