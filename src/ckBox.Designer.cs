@@ -105,22 +105,22 @@ namespace SolreTra
 
 		private void styleCheckBox_Paint(object sender, PaintEventArgs e)
 		{
-			double h = this.Height / 2;
-			double image_middle = SolreTra.Resources.CheckBox.Height / 2;
-			double checkbox_half_height = h - image_middle - 3;
+			int h = this.Height / 2;
+			int image_middle = SolreTra.Resources.CheckBox.Height / 2;
+			int checkbox_top = h - image_middle - 3;
 			SolidBrush aBrush = new SolidBrush(this.ForeColor);
 			if (!MouseOver) {
 				if (!Checked) {
-					e.Graphics.DrawImage(SolreTra.Resources.CheckBox, 10, Convert.ToInt32(checkbox_half_height));
+					e.Graphics.DrawImage(SolreTra.Resources.CheckBox, 10, checkbox_top);
 				} else {
-					e.Graphics.DrawImage(SolreTra.Resources.CheckBoxChecked, 10, Convert.ToInt32(checkbox_half_height));
+					e.Graphics.DrawImage(SolreTra.Resources.CheckBoxChecked, 10, checkbox_top);
 
 				}
 			} else {
 				if (!Checked) {
-					e.Graphics.DrawImage(SolreTra.Resources.CheckBoxHover, 10, Convert.ToInt32(checkbox_half_height));
+					e.Graphics.DrawImage(SolreTra.Resources.CheckBoxHover, 10, checkbox_top);
 				} else {
-					e.Graphics.DrawImage(SolreTra.Resources.CheckBoxHoverChecked, 10, Convert.ToInt32(checkbox_half_height));
+					e.Graphics.DrawImage(SolreTra.Resources.CheckBoxHoverChecked, 10, checkbox_top);
 				}
 			}
 
@@ -133,15 +133,12 @@ namespace SolreTra
 				myGraphics.DrawString(theText, this.Font, textBrush, 0, 0);
 				textBrush.Dispose();
 				myGraphics.Dispose();
-				e.Graphics.DrawImage(tBuffer, 27, Convert.ToInt32(checkbox_half_height) + 4);
+				e.Graphics.DrawImage(tBuffer, 27, checkbox_top + 4);
 				tBuffer.Dispose();
 			} else {
-				e.Graphics.DrawString(theText, this.Font, aBrush, new Point(27, Convert.ToInt32(checkbox_half_height) + 4));
+				e.Graphics.DrawString(theText, this.Font, aBrush, new Point(27, checkbox_top + 4));
 			}
 
-			System.GC.SuppressFinalize(h);
-			System.GC.SuppressFinalize(image_middle);
-			System.GC.SuppressFinalize(checkbox_half_height);
 			aBrush.Dispose();
 		}
 	}
